@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace DataFileViewer
+{
+	static class Program
+	{
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			// Visual styles and the text rendering default are set before any form is created.
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+	}
+}
