@@ -236,17 +236,16 @@ namespace DataFileViewer
 
 		private void MainForm_Load(object sender, EventArgs e)
 		{
-			// Splitting on quotes gives five parts when both the exe path and the file path are
-			// quoted. For example, "app.exe" "feed.blm" splits into "", app.exe, " ", feed.blm,
-			// "", and index 3 holds the file.
-			string[] paths = Environment.CommandLine.Split(new char[] { '"' });
+			// The arguments hold the exe path at index 0 and, when a file was given, its path at
+			// index 1, with or without white space in it.
+			string[] paths = Environment.GetCommandLineArgs();
 
 			//trap for the file being dragged onto the .exe
-			if(paths.Length == 5)
+			if(paths.Length > 1)
 			{
-				if(!string.IsNullOrEmpty(paths[3]))
+				if(!string.IsNullOrEmpty(paths[1]))
 				{
-					LoadFile(paths[3]);
+					LoadFile(paths[1]);
 				}
 			}
 		}
