@@ -166,9 +166,9 @@ namespace DataFileViewer
 				statusEOR.Text = string.Format("EOR Character: {0}", proc.EndOfRecord);
 				statusColumns.Text = string.Format("Columns: {0}", proc.ColumnHeaders.ToString("#,##0"));
 
-				// The result is the error count returned by the BLM processor, and it is unboxed
-				// as an int.
-				if ((int)e.Result > 0)
+				// The result is the error count returned by the BLM processor, and it is empty
+				// when the field definitions failed to load.
+				if (e.Result is int && (int)e.Result > 0)
 				{
 					statusErrorsFound.BackColor = Color.LightCoral;
 					statusErrorsFound.Text = string.Format("Errors Found: {0}", e.Result);
@@ -267,7 +267,7 @@ namespace DataFileViewer
 
 			if(theData != null)
 			{
-				DataRow theRow = theData.Rows[e.RowIndex];
+				DataRow theRow = ((DataRowView)theGrid.Rows[e.RowIndex].DataBoundItem).Row;
 
 				if(theRow != null)
 				{
