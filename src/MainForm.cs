@@ -71,11 +71,11 @@ namespace DataFileViewer
 			var worker = sender as BackgroundWorker;
 			string theFile = e.Argument as string;
 
-			// Only a .blm extension, in any letter case, is handled here; any other file returns
-			// at once and leaves the SBF handler to do the work.
+			// Every file but one with a .sbf extension, in any letter case, is read as a BLM file
+			// here; a .sbf file returns at once and leaves the SBF handler to do the work.
 			var path = Path.GetExtension(theFile).ToLower();
 
-			if (path != ".blm")
+			if (path == ".sbf")
 			{
 				return;
 			}
@@ -98,7 +98,7 @@ namespace DataFileViewer
 			}
 			else
 			{
-				MessageBox.Show(this, string.Format("Failed to load BLM field definition file: {0}", theFile), "Error");
+				Invoke((MethodInvoker)delegate { MessageBox.Show(this, string.Format("Failed to load BLM field definition file: {0}", theFile), "Error"); });
 			}
 
 			// Cancel is set after loading returns, so a cancelled load still finishes whatever the

@@ -129,6 +129,49 @@ namespace DataFileViewer.Tests
 		}
 
 		[Fact]
+		public void AFileOfAnotherTypeIsReadAsBlmAndTheOpenMenuComesBack()
+		{
+			using (MainForm form = MainFormDriver.Load(MainFormDriver.WriteTemp(".txt", Encoding.UTF8.GetBytes("Some notes\n"))))
+			{
+				Assert.True(MainFormDriver.Field<ToolStripMenuItem>(form, "OpenFileMenuItem").Enabled);
+				Assert.Equal(new[] { "The file has no #DEFINITION# section" }, MainFormDriver.Field<BindingSource>(form, "errorListBindingSource").Cast<string>());
+			}
+		}
+
+		[Fact]
+		public void AFailedDefinitionsLoadIsToldOnTheFormsThread()
+		{
+			byte[] shipped = File.ReadAllBytes(ConfigFile);
+			File.Delete(ConfigFile);
+			Control.CheckForIllegalCrossThreadCalls = true;
+
+			try
+			{
+				using (var timer = new Timer { Interval = 50 })
+				{
+					string shown = null;
+					timer.Tick += (sender, e) =>
+					{
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => !(form is MainForm)).ToArray())
+						{
+							shown += box.Text;
+							box.Close();
+						}
+					};
+					timer.Start();
+
+					MainFormDriver.Load(WriteBlm("AGENT_REF", "A1")).Dispose();
+					Assert.Equal("Error", shown);
+				}
+			}
+			finally
+			{
+				Control.CheckForIllegalCrossThreadCalls = false;
+				File.WriteAllBytes(ConfigFile, shipped);
+			}
+		}
+
+		[Fact]
 		public void ACancelledLoadReadsNoRecords()
 		{
 			Assert.Equal(0, Load(WriteBlm("AGENT_REF", "A1"), cancel: true).DataSource.Rows.Count);

@@ -17,6 +17,8 @@ namespace DataFileViewer.Tests
 		{
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			var form = new MainForm();
+			// A shown form has a window handle, which its worker's calls back to the form need.
+			form.Handle.ToString();
 			bool done = false;
 			Field<BackgroundWorker>(form, "theBackgroundWorker").RunWorkerCompleted += (sender, e) => done = true;
 
