@@ -149,10 +149,11 @@ namespace DataFileViewer.Tests
 			{
 				using (var timer = new Timer { Interval = 50 })
 				{
+					Form[] before = Application.OpenForms.Cast<Form>().ToArray();
 					string shown = null;
 					timer.Tick += (sender, e) =>
 					{
-						foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => !(form is MainForm)).ToArray())
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => !(form is MainForm)).Except(before).ToArray())
 						{
 							shown += box.Text;
 							box.Close();
