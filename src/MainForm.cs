@@ -73,9 +73,9 @@ namespace DataFileViewer
 
 			// Every file but one with a .sbf extension, in any letter case, is read as a BLM file
 			// here; a .sbf file returns at once and leaves the SBF handler to do the work.
-			var path = Path.GetExtension(theFile).ToLower();
+			var extension = Path.GetExtension(theFile).ToLower();
 
-			if (path == ".sbf")
+			if (extension == ".sbf")
 			{
 				return;
 			}
@@ -115,9 +115,9 @@ namespace DataFileViewer
 			string theFile = e.Argument as string;
 
 			// Only a .sbf extension, in any letter case, is handled here.
-			var path = Path.GetExtension(theFile).ToLower();
+			var extension = Path.GetExtension(theFile).ToLower();
 				
-			if (path != ".sbf")
+			if (extension != ".sbf")
 			{
 				return;
 			}
